@@ -1,0 +1,24 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+
+namespace SF_VPNClient.Properties
+{
+	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
+	internal sealed class Settings : ApplicationSettingsBase
+	{
+		private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
+
+		public static Settings Default
+		{
+			get
+			{
+				Settings settings = defaultInstance;
+				return settings;
+			}
+		}
+
+		public Settings()
+		{
+		}
+	}
+}
