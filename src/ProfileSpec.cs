@@ -181,5 +181,28 @@ public sealed partial class ProfileSpec
 		public SelectorCache()
 		{
 		}
+
+		internal string hy(string item)
+		{
+			return item.Trim();
+		}
+
+		/// <summary>
+		/// Drops the leading wildcard and dot, so "*.txt" and ".txt" both become "txt".
+		/// </summary>
+		internal string hz(string item)
+		{
+			return item.TrimStart('*', '.');
+		}
+
+		internal string ia(string item)
+		{
+			return item.ToLowerInvariant();
+		}
+
+		internal bool nm(string item)
+		{
+			return item.Length != 0;
+		}
 	}
 }

@@ -346,5 +346,10 @@ public sealed partial class VpnConnectionManager : IDisposable
 		public DeviceFilterCache()
 		{
 		}
+
+		internal bool gv(RasDevice device)
+		{
+			return device.DeviceType == "vpn";
+		}
 	}
 }

@@ -1,0 +1,11 @@
+using System.Net;
+
+/// <summary>
+/// The profile that VpnConnectionManager dials: the server and the credentials to dial it with.
+/// </summary>
+public sealed class bu
+{
+	public ThumbnailData ih;
+
+	public NetworkCredential ii;
+}
