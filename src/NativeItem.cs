@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// A name and its item text, as the native collection takes them in an array.
 /// </summary>
-[StructLayout(LayoutKind.Sequential, CharSet=CharSet.Unicode)]
+[StructLayout(LayoutKind.Sequential)]
 internal struct NativeItem
 {
 	[MarshalAs(UnmanagedType.LPWStr)]
