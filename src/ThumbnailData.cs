@@ -31,7 +31,7 @@ public sealed class ThumbnailData
 		return this.caption;
 	}
 
-	public string eu()
+	public string GetAddress()
 	{
 		return this.address;
 	}

@@ -15,7 +15,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 	/// Profile last written into the phonebook entry; compared against the requested profile to
 	/// decide whether the entry needs rewriting.
 	/// </summary>
-	public bu ActiveProfile;
+	public ConnectionProfile ActiveProfile;
 
 	private RasDialer dialer;
 
@@ -213,7 +213,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 	/// the same entry. Never throws for dial failures; they come back as a Disconnected result
 	/// carrying the message.
 	/// </summary>
-	public async Task<ConnectionResult> ConnectAsync(bu profile)
+	public async Task<ConnectionResult> ConnectAsync(ConnectionProfile profile)
 	{
 		ConnectionResult result;
 		await this.DisconnectAllAsync();
@@ -244,7 +244,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 				builder.Append(StringTable.eb(-1129069045));
 				builder.Append(this.device.Name);
 				builder.Append(StringTable.eb(-1129068893));
-				builder.Append(profile.ih.eu());
+				builder.Append(profile.Server.GetAddress());
 				builder.Append(StringTable.eb(-1129068926));
 				builder.Append(StringTable.eb(-1129068713));
 				using (StreamWriter writer = new StreamWriter(AppState.dk))
@@ -253,13 +253,13 @@ public sealed partial class VpnConnectionManager : IDisposable
 				}
 				this.ActiveProfile = profile;
 			}
-			else if (this.ActiveProfile == null || this.ActiveProfile.ih.eu() != profile.ih.eu())
+			else if (this.ActiveProfile == null || this.ActiveProfile.Server.GetAddress() != profile.Server.GetAddress())
 			{
 				this.ActiveProfile = profile;
-				await aq.ez(AppState.dk, StringTable.eb(-1129068567), profile.ih.eu());
+				await aq.ez(AppState.dk, StringTable.eb(-1129068567), profile.Server.GetAddress());
 			}
 			// Credentials are set on every call because each profile can carry its own.
-			this.dialer.Credentials = profile.ii;
+			this.dialer.Credentials = profile.Credentials;
 			this.connection = await this.dialer.ConnectAsync();
 			result = new ConnectionResult(this.connection.GetStatus().ConnectionState, null);
 		}

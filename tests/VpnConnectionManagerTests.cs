@@ -23,9 +23,9 @@ public class VpnConnectionManagerTests : IDisposable
 		}
 	}
 
-	private static bu Profile(int server, NetworkCredential credential)
+	private static ConnectionProfile Profile(int server, NetworkCredential credential)
 	{
-		return new bu { ih = AppState.Servers[server], ii = credential };
+		return new ConnectionProfile { Server = AppState.Servers[server], Credentials = credential };
 	}
 
 	[Fact]
@@ -40,7 +40,7 @@ public class VpnConnectionManagerTests : IDisposable
 			string phonebook = File.ReadAllText(AppState.dk);
 			Assert.StartsWith("[" + AppState.dj + "]", phonebook);
 			Assert.Contains(RasDevice.EnumerateDevices().Last().Name, phonebook);
-			Assert.Contains(AppState.Servers[0].eu(), phonebook);
+			Assert.Contains(AppState.Servers[0].GetAddress(), phonebook);
 		}
 	}
 
@@ -53,13 +53,13 @@ public class VpnConnectionManagerTests : IDisposable
 			ConnectionResult result = await manager.ConnectAsync(Profile(1, new NetworkCredential("user", "secret")));
 
 			Assert.Equal(RasConnectionState.Connected, result.GetState());
-			Assert.Contains(AppState.Servers[1].eu(), File.ReadAllText(AppState.dk));
+			Assert.Contains(AppState.Servers[1].GetAddress(), File.ReadAllText(AppState.dk));
 
 			await manager.ConnectAsync(Profile(2, new NetworkCredential("user", "secret")));
 
 			string phonebook = File.ReadAllText(AppState.dk);
-			Assert.Contains(AppState.Servers[2].eu(), phonebook);
-			Assert.DoesNotContain(AppState.Servers[1].eu(), phonebook);
+			Assert.Contains(AppState.Servers[2].GetAddress(), phonebook);
+			Assert.DoesNotContain(AppState.Servers[1].GetAddress(), phonebook);
 		}
 	}
 

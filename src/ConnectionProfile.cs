@@ -3,9 +3,9 @@ using System.Net;
 /// <summary>
 /// The profile that VpnConnectionManager dials: the server and the credentials to dial it with.
 /// </summary>
-public sealed class bu
+public sealed class ConnectionProfile
 {
-	public ThumbnailData ih;
+	public ThumbnailData Server;
 
-	public NetworkCredential ii;
+	public NetworkCredential Credentials;
 }
