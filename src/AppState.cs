@@ -8,9 +8,9 @@ using System.IO;
 /// </summary>
 internal static class AppState
 {
-	public static string dj = "SF_VPNClient";
+	public static string EntryName = "SF_VPNClient";
 
-	public static string dk = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SF_VPNClient", "SF_VPNClient.pbk");
+	public static string PhoneBookPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SF_VPNClient", "SF_VPNClient.pbk");
 
 	public static List<ThumbnailData> Servers = new List<ThumbnailData>()
 	{

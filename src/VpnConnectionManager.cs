@@ -41,8 +41,8 @@ public sealed partial class VpnConnectionManager : IDisposable
 	{
 		RasDialer rasDialer = new RasDialer()
 		{
-			EntryName = AppState.dj,
-			PhoneBookPath = AppState.dk
+			EntryName = AppState.EntryName,
+			PhoneBookPath = AppState.PhoneBookPath
 		};
 		this.dialer = rasDialer;
 		this.dialer.StateChanged += new EventHandler<StateChangedEventArgs>(this.OnStateChanged);
@@ -228,9 +228,9 @@ public sealed partial class VpnConnectionManager : IDisposable
 			}
 			// The phonebook file is created once, with the device name and profile address;
 			// afterwards only the address is updated in place.
-			if (!File.Exists(AppState.dk))
+			if (!File.Exists(AppState.PhoneBookPath))
 			{
-				string directory = Path.GetDirectoryName(AppState.dk);
+				string directory = Path.GetDirectoryName(AppState.PhoneBookPath);
 				if (!Directory.Exists(directory))
 				{
 					Directory.CreateDirectory(directory);
@@ -239,7 +239,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 				// it.
 				StringBuilder builder = new StringBuilder(420);
 				builder.Append('[');
-				builder.Append(AppState.dj);
+				builder.Append(AppState.EntryName);
 				builder.Append(']');
 				builder.Append(StringTable.eb(-1129069045));
 				builder.Append(this.device.Name);
@@ -247,7 +247,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 				builder.Append(profile.Server.GetAddress());
 				builder.Append(StringTable.eb(-1129068926));
 				builder.Append(StringTable.eb(-1129068713));
-				using (StreamWriter writer = new StreamWriter(AppState.dk))
+				using (StreamWriter writer = new StreamWriter(AppState.PhoneBookPath))
 				{
 					await writer.WriteAsync(builder.ToString());
 				}
@@ -256,7 +256,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 			else if (this.ActiveProfile == null || this.ActiveProfile.Server.GetAddress() != profile.Server.GetAddress())
 			{
 				this.ActiveProfile = profile;
-				await aq.ez(AppState.dk, StringTable.eb(-1129068567), profile.Server.GetAddress());
+				await aq.ez(AppState.PhoneBookPath, StringTable.eb(-1129068567), profile.Server.GetAddress());
 			}
 			// Credentials are set on every call because each profile can carry its own.
 			this.dialer.Credentials = profile.Credentials;
@@ -287,7 +287,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		}
 		foreach (RasConnection item in RasConnection.EnumerateConnections())
 		{
-			if (item.EntryName.IndexOf(AppState.dj, StringComparison.Ordinal) != -1)
+			if (item.EntryName.IndexOf(AppState.EntryName, StringComparison.Ordinal) != -1)
 			{
 				await item.DisconnectAsync(CancellationToken.None);
 			}

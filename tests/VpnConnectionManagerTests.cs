@@ -12,7 +12,7 @@ public class VpnConnectionManagerTests : IDisposable
 
 	public VpnConnectionManagerTests()
 	{
-		AppState.dk = Path.Combine(this.folder, "phonebook.pbk");
+		AppState.PhoneBookPath = Path.Combine(this.folder, "phonebook.pbk");
 	}
 
 	public void Dispose()
@@ -37,8 +37,8 @@ public class VpnConnectionManagerTests : IDisposable
 
 			Assert.Equal(RasConnectionState.Connected, result.GetState());
 			Assert.Null(result.GetErrorMessage());
-			string phonebook = File.ReadAllText(AppState.dk);
-			Assert.StartsWith("[" + AppState.dj + "]", phonebook);
+			string phonebook = File.ReadAllText(AppState.PhoneBookPath);
+			Assert.StartsWith("[" + AppState.EntryName + "]", phonebook);
 			Assert.Contains(RasDevice.EnumerateDevices().Last().Name, phonebook);
 			Assert.Contains(AppState.Servers[0].GetAddress(), phonebook);
 		}
@@ -53,11 +53,11 @@ public class VpnConnectionManagerTests : IDisposable
 			ConnectionResult result = await manager.ConnectAsync(Profile(1, new NetworkCredential("user", "secret")));
 
 			Assert.Equal(RasConnectionState.Connected, result.GetState());
-			Assert.Contains(AppState.Servers[1].GetAddress(), File.ReadAllText(AppState.dk));
+			Assert.Contains(AppState.Servers[1].GetAddress(), File.ReadAllText(AppState.PhoneBookPath));
 
 			await manager.ConnectAsync(Profile(2, new NetworkCredential("user", "secret")));
 
-			string phonebook = File.ReadAllText(AppState.dk);
+			string phonebook = File.ReadAllText(AppState.PhoneBookPath);
 			Assert.Contains(AppState.Servers[2].GetAddress(), phonebook);
 			Assert.DoesNotContain(AppState.Servers[1].GetAddress(), phonebook);
 		}
@@ -73,7 +73,7 @@ public class VpnConnectionManagerTests : IDisposable
 
 			await manager.ConnectAsync(Profile(0, new NetworkCredential("user", "secret")));
 
-			Assert.Equal(AppState.dj, connected.EntryName);
+			Assert.Equal(AppState.EntryName, connected.EntryName);
 		}
 	}
 
