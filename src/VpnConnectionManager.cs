@@ -256,7 +256,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 			else if (this.ActiveProfile == null || this.ActiveProfile.Server.GetAddress() != profile.Server.GetAddress())
 			{
 				this.ActiveProfile = profile;
-				await aq.ez(AppState.PhoneBookPath, StringTable.eb(-1129068567), profile.Server.GetAddress());
+				await IniFile.SetValueAsync(AppState.PhoneBookPath, StringTable.eb(-1129068567), profile.Server.GetAddress());
 			}
 			// Credentials are set on every call because each profile can carry its own.
 			this.dialer.Credentials = profile.Credentials;

@@ -2,13 +2,13 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
-internal static class aq
+internal static class IniFile
 {
 	/// <summary>
 	/// Sets key=value in the file at path: the line that starts with key and '=' is replaced, or
 	/// the pair is added at the end when there is none. The rest of the file stays as it was.
 	/// </summary>
-	public static async Task ez(string path, string key, string value)
+	public static async Task SetValueAsync(string path, string key, string value)
 	{
 		string text;
 		using (StreamReader reader = new StreamReader(path))
