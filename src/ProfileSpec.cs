@@ -153,10 +153,10 @@ public sealed partial class ProfileSpec
 		return str;
 	}
 
-	internal NativeItem ToDescriptor()
+	internal FilterSpec ToDescriptor()
 	{
 		string str = this.BuildItemsText();
-		NativeItem item = new NativeItem(this.GetName(), str);
+		FilterSpec item = new FilterSpec(this.GetName(), str);
 		return item;
 	}
 

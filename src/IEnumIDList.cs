@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 [ComImport]
 [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 [Guid("000214F2-0000-0000-C000-000000000046")]
-internal interface IEnumNative
+internal interface IEnumIDList
 {
 	/// <summary>
 	/// Returns False when fewer than count items were fetched; fetched holds the actual number.
@@ -22,5 +22,5 @@ internal interface IEnumNative
 	HResult Reset();
 
 	[PreserveSig]
-	HResult Clone([MarshalAs(UnmanagedType.Interface)] out IEnumNative enumerator);
+	HResult Clone([MarshalAs(UnmanagedType.Interface)] out IEnumIDList enumerator);
 }

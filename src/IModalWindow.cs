@@ -7,8 +7,8 @@ using System.Runtime.InteropServices;
 [ComImport]
 [Guid("B4DB1657-70D7-485E-8E3E-6FCB5A5C1802")]
 [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-internal interface INativeHandle
+internal interface IModalWindow
 {
 	[PreserveSig]
-	HResult Detach([In] IntPtr handle);
+	HResult Show([In] IntPtr parent);
 }

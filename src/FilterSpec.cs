@@ -1,10 +1,10 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// A name and its item text, as the native collection takes them in an array.
+/// A filter's name and its pattern text, as IFileDialog.SetFileTypes takes them in an array.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
-internal struct NativeItem
+internal struct FilterSpec
 {
 	[MarshalAs(UnmanagedType.LPWStr)]
 	private readonly string name;
@@ -12,7 +12,7 @@ internal struct NativeItem
 	[MarshalAs(UnmanagedType.LPWStr)]
 	private readonly string spec;
 
-	public NativeItem(string name, string spec)
+	public FilterSpec(string name, string spec)
 	{
 		this.name = name;
 		this.spec = spec;

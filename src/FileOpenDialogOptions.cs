@@ -1,0 +1,10 @@
+using System;
+
+/// <summary>
+/// Option flags that IFileDialog.SetOptions sets and GetOptions reads.
+/// </summary>
+[Flags]
+internal enum FileOpenDialogOptions
+{
+	None = 0
+}
