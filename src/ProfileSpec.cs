@@ -36,10 +36,10 @@ public sealed partial class ProfileSpec
 		}
 		this.name = name.Trim();
 		this.items = items
-			.Select<string, string>(ProfileSpec.SelectorCache.trimSelector ?? (ProfileSpec.SelectorCache.trimSelector = new Func<string, string>(ProfileSpec.SelectorCache.Instance.hy)))
-			.Select<string, string>(ProfileSpec.SelectorCache.normalizeSelector ?? (ProfileSpec.SelectorCache.normalizeSelector = new Func<string, string>(ProfileSpec.SelectorCache.Instance.hz)))
-			.Select<string, string>(ProfileSpec.SelectorCache.casingSelector ?? (ProfileSpec.SelectorCache.casingSelector = new Func<string, string>(ProfileSpec.SelectorCache.Instance.ia)))
-			.Where<string>(ProfileSpec.SelectorCache.nonEmptyFilter ?? (ProfileSpec.SelectorCache.nonEmptyFilter = new Func<string, bool>(ProfileSpec.SelectorCache.Instance.nm)))
+			.Select<string, string>(ProfileSpec.SelectorCache.trimSelector ?? (ProfileSpec.SelectorCache.trimSelector = new Func<string, string>(ProfileSpec.SelectorCache.Instance.Trim)))
+			.Select<string, string>(ProfileSpec.SelectorCache.normalizeSelector ?? (ProfileSpec.SelectorCache.normalizeSelector = new Func<string, string>(ProfileSpec.SelectorCache.Instance.Normalize)))
+			.Select<string, string>(ProfileSpec.SelectorCache.casingSelector ?? (ProfileSpec.SelectorCache.casingSelector = new Func<string, string>(ProfileSpec.SelectorCache.Instance.LowerCase)))
+			.Where<string>(ProfileSpec.SelectorCache.nonEmptyFilter ?? (ProfileSpec.SelectorCache.nonEmptyFilter = new Func<string, bool>(ProfileSpec.SelectorCache.Instance.IsNonEmpty)))
 			.ToList<string>();
 	}
 
@@ -182,7 +182,7 @@ public sealed partial class ProfileSpec
 		{
 		}
 
-		internal string hy(string item)
+		internal string Trim(string item)
 		{
 			return item.Trim();
 		}
@@ -190,17 +190,17 @@ public sealed partial class ProfileSpec
 		/// <summary>
 		/// Drops the leading wildcard and dot, so "*.txt" and ".txt" both become "txt".
 		/// </summary>
-		internal string hz(string item)
+		internal string Normalize(string item)
 		{
 			return item.TrimStart('*', '.');
 		}
 
-		internal string ia(string item)
+		internal string LowerCase(string item)
 		{
 			return item.ToLowerInvariant();
 		}
 
-		internal bool nm(string item)
+		internal bool IsNonEmpty(string item)
 		{
 			return item.Length != 0;
 		}
