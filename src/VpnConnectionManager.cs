@@ -49,7 +49,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		this.dialer.Error += new EventHandler<ErrorEventArgs>(this.OnError);
 		// Picks the first RAS device the cached filter accepts; null when none match, which makes
 		// every later ConnectAsync fail with an error result.
-		this.device = RasDevice.EnumerateDevices().FirstOrDefault<RasDevice>(VpnConnectionManager.DeviceFilterCache.deviceFilter ?? (VpnConnectionManager.DeviceFilterCache.deviceFilter = new Func<RasDevice, bool>(VpnConnectionManager.DeviceFilterCache.Instance.gv)));
+		this.device = RasDevice.EnumerateDevices().FirstOrDefault<RasDevice>(VpnConnectionManager.DeviceFilterCache.deviceFilter ?? (VpnConnectionManager.DeviceFilterCache.deviceFilter = new Func<RasDevice, bool>(VpnConnectionManager.DeviceFilterCache.Instance.IsVpnDevice)));
 		this.watcher = new RasConnectionWatcher();
 		this.watcher.Connected += new EventHandler<RasConnectionEventArgs>(this.OnConnected);
 		this.watcher.Disconnected += new EventHandler<RasConnectionEventArgs>(this.OnDisconnected);
@@ -59,7 +59,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 	/// Each add and remove below swaps the delegate with CompareExchange and retries until no other
 	/// thread changed the field in between, so concurrent subscribers are never lost.
 	/// </summary>
-	public void AddConnectedHandler(EventHandler<StateChangedEventArgs> value)
+	public void AddStateChangedHandler(EventHandler<StateChangedEventArgs> value)
 	{
 		EventHandler<StateChangedEventArgs> eventHandler = this.stateChanged;
 		EventHandler<StateChangedEventArgs> eventHandler2;
@@ -72,7 +72,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		while (!object.ReferenceEquals(eventHandler, eventHandler2));
 	}
 
-	public void RemoveConnectedHandler(EventHandler<StateChangedEventArgs> value)
+	public void RemoveStateChangedHandler(EventHandler<StateChangedEventArgs> value)
 	{
 		EventHandler<StateChangedEventArgs> eventHandler = this.stateChanged;
 		EventHandler<StateChangedEventArgs> eventHandler2;
@@ -85,10 +85,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		while (!object.ReferenceEquals(eventHandler, eventHandler2));
 	}
 
-	/// <summary>
-	/// Despite the name, this overload subscribes to dialer errors, not connections.
-	/// </summary>
-	public void AddConnectedHandler(EventHandler<ErrorEventArgs> value)
+	public void AddErrorHandler(EventHandler<ErrorEventArgs> value)
 	{
 		EventHandler<ErrorEventArgs> eventHandler = this.error;
 		EventHandler<ErrorEventArgs> eventHandler2;
@@ -101,7 +98,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		while (!object.ReferenceEquals(eventHandler, eventHandler2));
 	}
 
-	public void RemoveConnectedHandler(EventHandler<ErrorEventArgs> value)
+	public void RemoveErrorHandler(EventHandler<ErrorEventArgs> value)
 	{
 		EventHandler<ErrorEventArgs> eventHandler = this.error;
 		EventHandler<ErrorEventArgs> eventHandler2;
@@ -310,10 +307,9 @@ public sealed partial class VpnConnectionManager : IDisposable
 	/// Only the disposing path touches managed objects; the finalizer path does nothing because the
 	/// dialer and watcher may already be finalized.
 	/// </summary>
-	protected void ReleaseResources(bool value)
+	protected void ReleaseResources(bool disposing)
 	{
-		bool flag = value;
-		if (flag)
+		if (disposing)
 		{
 			this.dialer.StateChanged -= new EventHandler<StateChangedEventArgs>(this.OnStateChanged);
 			this.dialer.Error -= new EventHandler<ErrorEventArgs>(this.OnError);
@@ -347,7 +343,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		{
 		}
 
-		internal bool gv(RasDevice device)
+		internal bool IsVpnDevice(RasDevice device)
 		{
 			return device.DeviceType == "vpn";
 		}

@@ -83,7 +83,7 @@ public class VpnConnectionManagerTests : IDisposable
 		using (VpnConnectionManager manager = new VpnConnectionManager())
 		{
 			Exception error = null;
-			manager.AddConnectedHandler(new EventHandler<DotRas.ErrorEventArgs>((sender, e) => error = e.Exception));
+			manager.AddErrorHandler(new EventHandler<DotRas.ErrorEventArgs>((sender, e) => error = e.Exception));
 
 			ConnectionResult result = await manager.ConnectAsync(Profile(0, null));
 
