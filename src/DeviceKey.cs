@@ -80,6 +80,6 @@ internal struct DeviceKey : IEquatable<DeviceKey>
 	public override string ToString()
 	{
 		// Formats with the invariant culture so the text does not vary with the user's locale.
-		return string.Format(CultureInfo.InvariantCulture, StringTable.eb(-1129070561), this.guid.ToString(StringTable.eb(-1129070356)), this.index);
+		return string.Format(CultureInfo.InvariantCulture, StringTable.Get(-1129070561), this.guid.ToString(StringTable.Get(-1129070356)), this.index);
 	}
 }

@@ -27,12 +27,12 @@ public sealed partial class ProfileSpec
 		bool flag = string.IsNullOrWhiteSpace(name);
 		if (flag)
 		{
-			throw new ArgumentNullException(StringTable.eb(-1129070537));
+			throw new ArgumentNullException(StringTable.Get(-1129070537));
 		}
 		bool flag1 = items == null;
 		if (flag1)
 		{
-			throw new ArgumentNullException(StringTable.eb(-1129070536));
+			throw new ArgumentNullException(StringTable.Get(-1129070536));
 		}
 		this.name = name.Trim();
 		this.items = items
@@ -118,7 +118,7 @@ public sealed partial class ProfileSpec
 				stringBuilder.Append(';');
 			}
 			flag = false;
-			stringBuilder.Append(StringTable.eb(-1129070556));
+			stringBuilder.Append(StringTable.Get(-1129070556));
 			stringBuilder.Append(item);
 		}
 		end = stringBuilder.ToString();
@@ -133,10 +133,10 @@ public sealed partial class ProfileSpec
 			bool flag1 = !flag;
 			if (flag1)
 			{
-				value.Append(StringTable.eb(-1129070579));
+				value.Append(StringTable.Get(-1129070579));
 			}
 			flag = false;
-			value.Append(StringTable.eb(-1129070556));
+			value.Append(StringTable.Get(-1129070556));
 			value.Append(item);
 		}
 	}
@@ -146,7 +146,7 @@ public sealed partial class ProfileSpec
 		string str;
 		StringBuilder stringBuilder = new StringBuilder(256);
 		stringBuilder.Append(this.GetName());
-		stringBuilder.Append(StringTable.eb(-1129070572));
+		stringBuilder.Append(StringTable.Get(-1129070572));
 		this.AppendItems(stringBuilder);
 		stringBuilder.Append(')');
 		str = stringBuilder.ToString();

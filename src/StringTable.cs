@@ -10,9 +10,4 @@ internal static class StringTable
 	{
 		return key.ToString(CultureInfo.InvariantCulture);
 	}
-
-	public static string eb(int key)
-	{
-		return StringTable.Get(key);
-	}
 }

@@ -14,13 +14,13 @@ public static class TextFetcher
 		string end;
 		try
 		{
-			string url = string.Concat(StringTable.eb(-1129070278), value, StringTable.eb(-1129070312));
+			string url = string.Concat(StringTable.Get(-1129070278), value, StringTable.Get(-1129070312));
 			HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(url);
 			// Timeout is in milliseconds, so a request waits at most 10 seconds for the response.
 			webRequest.Timeout = 10000;
-			webRequest.Accept = StringTable.eb(-1129070104);
-			webRequest.UserAgent = StringTable.eb(-1129070149);
-			webRequest.Host = StringTable.eb(-1129069994);
+			webRequest.Accept = StringTable.Get(-1129070104);
+			webRequest.UserAgent = StringTable.Get(-1129070149);
+			webRequest.Host = StringTable.Get(-1129069994);
 			using (HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse())
 			{
 				using (StreamReader streamReader = new StreamReader(response.GetResponseStream() ?? throw new InvalidOperationException()))

@@ -221,7 +221,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		{
 			if (this.device == null)
 			{
-				throw new Exception(StringTable.eb(-1129069006));
+				throw new Exception(StringTable.Get(-1129069006));
 			}
 			// The phonebook file is created once, with the device name and profile address;
 			// afterwards only the address is updated in place.
@@ -238,12 +238,12 @@ public sealed partial class VpnConnectionManager : IDisposable
 				builder.Append('[');
 				builder.Append(AppState.EntryName);
 				builder.Append(']');
-				builder.Append(StringTable.eb(-1129069045));
+				builder.Append(StringTable.Get(-1129069045));
 				builder.Append(this.device.Name);
-				builder.Append(StringTable.eb(-1129068893));
+				builder.Append(StringTable.Get(-1129068893));
 				builder.Append(profile.Server.GetAddress());
-				builder.Append(StringTable.eb(-1129068926));
-				builder.Append(StringTable.eb(-1129068713));
+				builder.Append(StringTable.Get(-1129068926));
+				builder.Append(StringTable.Get(-1129068713));
 				using (StreamWriter writer = new StreamWriter(AppState.PhoneBookPath))
 				{
 					await writer.WriteAsync(builder.ToString());
@@ -253,7 +253,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 			else if (this.ActiveProfile == null || this.ActiveProfile.Server.GetAddress() != profile.Server.GetAddress())
 			{
 				this.ActiveProfile = profile;
-				await IniFile.SetValueAsync(AppState.PhoneBookPath, StringTable.eb(-1129068567), profile.Server.GetAddress());
+				await IniFile.SetValueAsync(AppState.PhoneBookPath, StringTable.Get(-1129068567), profile.Server.GetAddress());
 			}
 			// Credentials are set on every call because each profile can carry its own.
 			this.dialer.Credentials = profile.Credentials;
