@@ -26,29 +26,29 @@ namespace VpnClient.Windows
 			{
 				ThumbnailPanel.Children.Clear();
 			}
-			Uri uri_Default = new Uri(StringTable.Get(-1129070069));
+			Uri defaultUri = new Uri(StringTable.Get(-1129070069));
 			int num = 0;
 			while (num < AppState.Servers.Count)
 			{
-				ThumbnailData vPNServer = AppState.Servers[num];
+				ThumbnailData server = AppState.Servers[num];
 				ImageBrush imageBrush;
 				try
 				{
 					// A server without an image name gets the default thumbnail; if building the
 					// URI or loading the image throws, the catch falls back to the same default.
-					Uri uri = ((!string.IsNullOrEmpty(vPNServer.GetImageName())) ? new Uri(StringTable.Get(-1129069887) + vPNServer.GetImageName().ToLower() + StringTable.Get(-1129069910)) : uri_Default);
+					Uri uri = !string.IsNullOrEmpty(server.GetImageName()) ? new Uri(StringTable.Get(-1129069887) + server.GetImageName().ToLower() + StringTable.Get(-1129069910)) : defaultUri;
 					imageBrush = new ImageBrush(new BitmapImage(uri));
 				}
 				catch
 				{
-					imageBrush = new ImageBrush(new BitmapImage(uri_Default));
+					imageBrush = new ImageBrush(new BitmapImage(defaultUri));
 				}
 				ThumbnailItem child = new ThumbnailItem();
 				// The index is the server's position in AppState.Servers, which the click handler
 				// writes back as the selection.
 				child.SetIndex(num);
 				child.SetImage(imageBrush.ImageSource);
-				child.SetCaption(vPNServer.GetCaption());
+				child.SetCaption(server.GetCaption());
 				ThumbnailPanel.Children.Add(child);
 				num++;
 			}
