@@ -53,8 +53,7 @@ internal struct DeviceKey : IEquatable<DeviceKey>
 		}
 		else
 		{
-			bool flag1 = !(obj is DeviceKey);
-			if (flag1)
+			if (!(obj is DeviceKey))
 			{
 				flag = false;
 			}

@@ -24,13 +24,11 @@ public sealed partial class ProfileSpec
 	/// </summary>
 	public ProfileSpec(string name, IEnumerable<string> items)
 	{
-		bool flag = string.IsNullOrWhiteSpace(name);
-		if (flag)
+		if (string.IsNullOrWhiteSpace(name))
 		{
 			throw new ArgumentNullException(StringTable.Get(-1129070537));
 		}
-		bool flag1 = items == null;
-		if (flag1)
+		if (items == null)
 		{
 			throw new ArgumentNullException(StringTable.Get(-1129070536));
 		}

@@ -168,8 +168,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		// The handler is copied to a local first so a concurrent unsubscribe cannot null it
 		// between the check and the call.
 		EventHandler<RasConnectionEventArgs> eventHandler = this.connected;
-		bool flag = eventHandler != null;
-		if (flag)
+		if (eventHandler != null)
 		{
 			eventHandler(sender, e);
 		}
@@ -178,8 +177,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 	private void OnDisconnected(object sender, RasConnectionEventArgs e)
 	{
 		EventHandler<RasConnectionEventArgs> eventHandler = this.disconnected;
-		bool flag = eventHandler != null;
-		if (flag)
+		if (eventHandler != null)
 		{
 			eventHandler(sender, e);
 		}
@@ -188,8 +186,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 	private void OnError(object sender, ErrorEventArgs e)
 	{
 		EventHandler<ErrorEventArgs> eventHandler = this.error;
-		bool flag = eventHandler != null;
-		if (flag)
+		if (eventHandler != null)
 		{
 			eventHandler(sender, e);
 		}
@@ -198,8 +195,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 	private void OnStateChanged(object sender, StateChangedEventArgs e)
 	{
 		EventHandler<StateChangedEventArgs> eventHandler = this.stateChanged;
-		bool flag = eventHandler != null;
-		if (flag)
+		if (eventHandler != null)
 		{
 			eventHandler(sender, e);
 		}
@@ -313,8 +309,7 @@ public sealed partial class VpnConnectionManager : IDisposable
 		{
 			this.dialer.StateChanged -= new EventHandler<StateChangedEventArgs>(this.OnStateChanged);
 			this.dialer.Error -= new EventHandler<ErrorEventArgs>(this.OnError);
-			bool flag1 = this.connection != null;
-			if (flag1)
+			if (this.connection != null)
 			{
 				// The live connection is hung up synchronously because Dispose cannot await.
 				this.connection.Disconnect(CancellationToken.None);

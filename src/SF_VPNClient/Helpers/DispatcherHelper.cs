@@ -19,7 +19,7 @@ namespace SF_VPNClient.Helpers
 		{
 			// Recaptures only when no dispatcher is stored or its thread has ended; otherwise the
 			// first capture is kept.
-			if ((UIDispatcher == null || !UIDispatcher.Thread.IsAlive) ? true : false)
+			if (UIDispatcher == null || !UIDispatcher.Thread.IsAlive)
 			{
 				UIDispatcher = Dispatcher.CurrentDispatcher;
 			}

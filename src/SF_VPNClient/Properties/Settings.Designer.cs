@@ -12,8 +12,7 @@ namespace SF_VPNClient.Properties
 		{
 			get
 			{
-				Settings settings = defaultInstance;
-				return settings;
+				return defaultInstance;
 			}
 		}
 
