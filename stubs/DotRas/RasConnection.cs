@@ -24,39 +24,25 @@ namespace DotRas
 
 		public static IEnumerable<RasConnection> EnumerateConnections()
 		{
-			lock (RasConnection.active)
-			{
-				return RasConnection.active.ToArray();
-			}
+			return RasConnection.active.ToArray();
 		}
 
 		internal static RasConnection Open(string entryName)
 		{
 			RasConnection connection = new RasConnection(entryName);
-			lock (RasConnection.active)
-			{
-				RasConnection.active.Add(connection);
-			}
+			RasConnection.active.Add(connection);
 			RasConnection.Opened?.Invoke(null, new RasConnectionEventArgs(connection));
 			return connection;
 		}
 
 		public RasConnectionStatus GetStatus()
 		{
-			lock (RasConnection.active)
-			{
-				return new RasConnectionStatus(RasConnection.active.Contains(this) ? RasConnectionState.Connected : RasConnectionState.Disconnected);
-			}
+			return new RasConnectionStatus(RasConnection.active.Contains(this) ? RasConnectionState.Connected : RasConnectionState.Disconnected);
 		}
 
 		public void Disconnect(CancellationToken cancellationToken)
 		{
-			bool removed;
-			lock (RasConnection.active)
-			{
-				removed = RasConnection.active.Remove(this);
-			}
-			if (removed)
+			if (RasConnection.active.Remove(this))
 			{
 				RasConnection.Closed?.Invoke(null, new RasConnectionEventArgs(this));
 			}
